@@ -17,6 +17,7 @@ namespace ResourcesSELDAVEX
         {
             ourAssembly = Assembly.GetExecutingAssembly();
             pdnCulture = CultureInfo.CurrentUICulture;
+            IsEmptyOfAllFiles = ourAssembly.GetManifestResourceNames().Length == 0;
         }
 
         static PDN_Resources()
