@@ -77,12 +77,9 @@ namespace ResourcesSELDAVEX
 
         public static Stream GetResourceStream(string fileName)
         {
-            Stream stream = null;
+            var resourceName = ourNamespace + "." + fileName;
 
-            var languageResourceName = ourNamespace + "." + fileName;
-
-            stream = ourAssembly.GetManifestResourceStream(languageResourceName);
-            return stream;
+            return ourAssembly.GetManifestResourceStream(resourceName);
         }
     }
 }
