@@ -63,9 +63,8 @@ namespace ResourcesSELDAVEX
 
         public static Stream GetLanguageResourceStream(string folder, string fileName, string region)
         {
-            Stream stream = null;
             var languageResourceName = ourNamespace + "." + folder + ".LanguagePacks." + region + "."+ fileName;
-            stream = ourAssembly.GetManifestResourceStream(languageResourceName);
+            var stream = ourAssembly.GetManifestResourceStream(languageResourceName);
 
             if (stream == null)
             {
